@@ -53,10 +53,10 @@ public class MenuHost
             case null:
                 Frame();
                 break;
-            case "click" when words.Length == 3:
+            case "click" when words.Length == 3 && float.TryParse(words[1], CultureInfo.InvariantCulture, out var x) && float.TryParse(words[2], CultureInfo.InvariantCulture, out var y):
                 Input.anyKey = true;
                 Frame();
-                GUI.click = (float.Parse(words[1], CultureInfo.InvariantCulture), float.Parse(words[2], CultureInfo.InvariantCulture));
+                GUI.click = (x, y);
                 Frame();
                 break;
             case "key" when words.Length == 2 && Enum.TryParse(words[1], out KeyCode key):

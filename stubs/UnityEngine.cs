@@ -132,7 +132,7 @@ namespace UnityEngine
         public static bool Button(Rect position, string text, GUIStyle style)
         {
             screen.Add("button " + (string.IsNullOrEmpty(text) ? "" : text + " ") + "[style " + style?.name + "] " + position);
-            if (click is not var (x, y) || x < position.x || y < position.y || x >= position.x + position.width || y >= position.y + position.height)
+            if (click is not (float x, float y) || x < position.x || y < position.y || x >= position.x + position.width || y >= position.y + position.height)
                 return false;
             click = null;
             return true;

@@ -22,6 +22,7 @@ public class MenuTests : IDisposable
         Screen.height = 480;
         menu_all.isQuit = false;
         Application.platform = RuntimePlatform.Android;
+        Application.quitting = false;
     }
 
     public void Dispose()
