@@ -386,7 +386,7 @@ public class menu_all : MonoBehaviour
             else
             {
                 GUI.DrawTexture(new Rect(SW * 0.45f, SH * 0.71f, SW * 0.1f, SH * 0.17f), LockTex);
-                GUI.DrawTexture(new Rect(SW * 0.385f, SH * 0.079f, SW * 0.28f, SH * 0.17f), leveltex2);
+                GUI.DrawTexture(new Rect(SW * 0.385f, SH * 0.079f, SW * 0.28f, SH * 0.17f), leveltex4);
                 if ((GUI.Button(new Rect(SW * 0.07f, SH * 0.428f, SW * 0.13f, SH * 0.11f), string.Empty, mySkin.customStyles[0])))
                 {
                     level4 = false;
@@ -421,7 +421,7 @@ public class menu_all : MonoBehaviour
             else
             {
                 GUI.DrawTexture(new Rect(SW * 0.45f, SH * 0.71f, SW * 0.1f, SH * 0.17f), LockTex);
-                GUI.DrawTexture(new Rect(SW * 0.385f, SH * 0.079f, SW * 0.28f, SH * 0.17f), leveltex2);
+                GUI.DrawTexture(new Rect(SW * 0.385f, SH * 0.079f, SW * 0.28f, SH * 0.17f), leveltex5);
                 if ((GUI.Button(new Rect(SW * 0.07f, SH * 0.428f, SW * 0.13f, SH * 0.11f), string.Empty, mySkin.customStyles[0])))
                 {
                     level5 = false;

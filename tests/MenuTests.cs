@@ -124,6 +124,13 @@ public class MenuTests : IDisposable
             Assert.DoesNotContain(lockTexture, unlocked);
             Assert.Contains($"scene {level} is asked for", unlocked);
         }
+
+        // A saved page flag shows that level's own title image.
+        Start("levelfour=1", "levelfive=1");
+        var titles = Run("click 10 50");
+        Assert.Contains("texture leveltex4", titles);
+        Assert.Contains("texture leveltex5", titles);
+        Assert.DoesNotContain("leveltex2", titles);
     }
 
     [Fact]
