@@ -345,8 +345,7 @@ public class menu_all : MonoBehaviour
 
 
             //level3
-           int leveltotest= PlayerPrefs.GetInt("levelthree");
-           if (leveltotest == 0)
+           if (PlayerPrefs.GetInt("levelthree") == 0)
             {
                 if ((GUI.Button(new Rect(SW * 0.65f, SH * 0.34f, SW * 0.22f, SH * 0.19f), string.Empty, mySkin.customStyles[13])))
                 {
@@ -365,8 +364,7 @@ public class menu_all : MonoBehaviour
                 GUI.DrawTexture(new Rect(SW * 0.385f, SH * 0.079f, SW * 0.28f, SH * 0.17f), leveltex3);
             }
             //level4
-           int leveltot = PlayerPrefs.GetInt("levelfour");
-           if (leveltot == 0)
+           if (PlayerPrefs.GetInt("levelfour") == 0)
             {
                 if ((GUI.Button(new Rect(SW * 0.14f, SH * 0.65f, SW * 0.22f, SH * 0.19f), string.Empty, mySkin.customStyles[17])))
                 {
@@ -400,8 +398,7 @@ public class menu_all : MonoBehaviour
                
             }
             //level5
-           int leveltots = PlayerPrefs.GetInt("levelfive");
-           if (leveltots == 0)
+           if (PlayerPrefs.GetInt("levelfive") == 0)
             {
                 GUI.DrawTexture(new Rect(SW * 0.385f, SH * 0.079f, SW * 0.28f, SH * 0.17f), leveltex5);
                 if ((GUI.Button(new Rect(SW * 0.394f, SH * 0.65f, SW * 0.22f, SH * 0.19f), string.Empty, mySkin.customStyles[18])))
