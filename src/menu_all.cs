@@ -264,7 +264,7 @@ public class menu_all : MonoBehaviour
             {
                 // Quit popup, shown while isQuit is true, either from the back key or from another
                 // script through the static field.
-                GUI.DrawTexture(new Rect((float)(Screen.width * (0.17)), (float)(Screen.height * 0.12), (float)(Screen.width * (0.64)), (float)(Screen.height * 0.64)), texQuit);
+                GUI.DrawTexture(new Rect(Screen.width * 0.17f, Screen.height * 0.12f, Screen.width * 0.64f, Screen.height * 0.64f), texQuit);
                 // The button named texNo quits the app, and the one named texYes only closes the
                 // popup.
                 if ((GUI.Button(new Rect(SW * 0.394f, SH * 0.35f, SW * 0.18f, SH * 0.08f), texNo, mySkin.customStyles[5])))
